@@ -201,3 +201,9 @@ public static class PingPongResultCodes
     /// </summary>
     public static bool IsProcessing(string? code) => Find(code)?.Name == TransactionProcessing;
 }
+
+/// <summary>
+/// One entry of <see cref="PingPongResultCodes.All"/>: the code name, the six-digit business code,
+/// the message and the category it is listed under.
+/// </summary>
+public sealed record PingPongResultCode(string Name, string BusinessCode, string Message, string Category);

@@ -175,3 +175,19 @@ public static class PingPongSignature
         }
     }
 }
+
+/// <summary>The two signature schemes PingPong accepts.</summary>
+public enum PingPongSignType
+{
+    /// <summary>RSA PKCS#1 v1.5 with SHA-256.</summary>
+    Rsa,
+
+    /// <summary>SM2 with SM3 and the fixed userId.</summary>
+    Sm2,
+}
+
+/// <summary>
+/// A key pair made by <see cref="PingPongSignature.CreateKeyPair"/>: the private key as Base64
+/// PKCS#8, the public key as Base64 SubjectPublicKeyInfo.
+/// </summary>
+public sealed record PingPongKeyPair(PingPongSignType SignType, string PrivateKey, string PublicKey);

@@ -6,6 +6,16 @@ using Dravidor.Pay.PingPong.Protocol.Webhooks;
 
 namespace Dravidor.Pay.PingPong.Protocol;
 
+/// <summary>The JSON settings the models are read and written with.</summary>
+public static class PingPongJson
+{
+    /// <summary>
+    /// Plain default options: the models carry their wire names in [JsonPropertyName], and
+    /// numbers must be JSON numbers.
+    /// </summary>
+    public static readonly JsonSerializerOptions Options = new();
+}
+
 /// <summary>
 /// The date formats PingPong's bodies use: ISO-8601 with an offset or `Z`, with or without
 /// fractional seconds.

@@ -707,13 +707,12 @@ public sealed class SubscriptionsCreateResponse
         }
     }
 
-    /// <summary>
-    /// This class has no extension-data member, so JSON properties other than redirect_url are
-    /// dropped on read and are not written back.
-    /// </summary>
     public sealed class SubscriptionActionObject
     {
         [JsonPropertyName("redirect_url")]
         public string? RedirectUrl { get; set; }
+
+        [JsonExtensionData]
+        public Dictionary<string, JsonElement>? Extra { get; set; }
     }
 }
