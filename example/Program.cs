@@ -24,7 +24,7 @@ var body = JsonSerializer.SerializeToUtf8Bytes(request, PingPongJson.Options);
 Console.WriteLine($"Amount {request.Amount}, body {Encoding.UTF8.GetString(body)[..60]}... ({body.Length} bytes)");
 
 // 3. What the call needs, and the body's signature for its "sign" header.
-var endpoint = PingPongEndpoints.Find("POST", "/api/acq/v4/payments/create");
+var endpoint = PingPongEndpoints.Find("POST", "/api/acq/v4/payments/create")!;
 Console.WriteLine($"{endpoint.Method} {endpoint.Path}: signed {endpoint.Signed}, headers {string.Join(", ", endpoint.Headers)}");
 var signature = PingPongSignature.Sign(PingPongSignType.Rsa, merchant.PrivateKey, body);
 Console.WriteLine($"sign: {signature[..32]}...");

@@ -13,10 +13,10 @@ public static class PingPongEndpoints
     /// The verb matches regardless of case, so "post" finds POST entries. The path must match
     /// ordinally and exactly: there is no case folding and no trimming of a trailing slash or a
     /// query string, so "/api/acq/v4/payments/create?x=1" finds nothing. A null verb or path
-    /// matches nothing. When nothing matches, the default of PingPongEndpoint comes back rather
-    /// than an exception. When entries share a verb and path, the one earlier in All wins.
+    /// matches nothing. When nothing matches, null comes back rather than an exception. When
+    /// entries share a verb and path, the one earlier in All wins.
     /// </summary>
-    public static PingPongEndpoint Find(string method, string path) =>
+    public static PingPongEndpoint? Find(string method, string path) =>
         All.FirstOrDefault(e =>
             e.Method.Equals(method, StringComparison.OrdinalIgnoreCase)
             && e.Path.Equals(path, StringComparison.Ordinal));

@@ -48,7 +48,7 @@ public static class PingPongSignature
     /// Verify a signature with a public key. False if the signature does not verify — and a
     /// missing or malformed signature verifies as false too, never as an exception.
     /// </summary>
-    public static bool Verify(PingPongSignType signType, string publicKey, ReadOnlySpan<byte> body, string signature)
+    public static bool Verify(PingPongSignType signType, string? publicKey, ReadOnlySpan<byte> body, string? signature)
     {
         // Key problems throw. Only a missing or malformed signature becomes false, so the key is
         // decoded before the signature is looked at.
@@ -103,7 +103,7 @@ public static class PingPongSignature
     /// A key is the Base64 of its DER — some hosts keep PEM header lines and line breaks,
     /// which are stripped first.
     /// </summary>
-    private static byte[] DecodeKey(string key, string name)
+    private static byte[] DecodeKey(string? key, string name)
     {
         if (string.IsNullOrWhiteSpace(key)) throw new ArgumentException("Key is empty.", name);
 

@@ -7,6 +7,7 @@ public sealed class EndpointTests
     {
         var endpoint = PingPongEndpoints.Find("POST", "/api/acq/v4/refunds/query");
 
+        Assert.NotNull(endpoint);
         Assert.True(endpoint.Signed);
         Assert.Equal("sign_version", endpoint.SignVersionHeader);
         Assert.Equal(["on-behalf-of", "sign", "sign_version", "Authorization"], endpoint.Headers);
