@@ -127,8 +127,9 @@ public static class PingPongSignature
     {
         using var rsa = RSA.Create();
         rsa.ImportPkcs8PrivateKey(pkcs8, out _);
-        // A PKCS#1 v1.5 signature is exactly the modulus length. A 2048-bit key gives 256 bytes.
-        var output = new byte[rsa.KeySize / 8];
+        // A PKCS#1 v1.5 signature is exactly the modulus length in whole bytes. A 2048-bit key gives
+        // 256 bytes, and so does a 2047-bit one.
+        var output = new byte[(rsa.KeySize + 7) / 8];
         rsa.TrySignData(body, output, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1, out var written);
         return Convert.ToBase64String(output, 0, written);
     }

@@ -1,4 +1,9 @@
 using System.Text;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 
 namespace Dravidor.Pay.PingPong.Protocol.Tests;
 
@@ -50,6 +55,21 @@ public sealed class SignatureTests
         var signature = PingPongSignature.Sign(type, Pem("PRIVATE KEY", pair.PrivateKey), Body);
 
         Assert.True(PingPongSignature.Verify(type, Pem("PUBLIC KEY", pair.PublicKey), Body, signature));
+    }
+
+    [Fact]
+    public void RsaKeyOfAnOddBitLengthStillSigns()
+    {
+        // .NET makes no 2047-bit key, so BouncyCastle makes one; its signature fills 256 bytes.
+        var generator = new RsaKeyPairGenerator();
+        generator.Init(new KeyGenerationParameters(new SecureRandom(), 2047));
+        var pair = generator.GenerateKeyPair();
+        var privateKey = Convert.ToBase64String(PrivateKeyInfoFactory.CreatePrivateKeyInfo(pair.Private).GetDerEncoded());
+        var publicKey = Convert.ToBase64String(SubjectPublicKeyInfoFactory.CreateSubjectPublicKeyInfo(pair.Public).GetDerEncoded());
+
+        var signature = PingPongSignature.Sign(PingPongSignType.Rsa, privateKey, Body);
+
+        Assert.True(PingPongSignature.Verify(PingPongSignType.Rsa, publicKey, Body, signature));
     }
 
     [Fact]
