@@ -1,4 +1,3 @@
-#nullable enable
 namespace Dravidor.Pay.PingPong.Protocol.V4
 {
     // POST /v4/payments/create

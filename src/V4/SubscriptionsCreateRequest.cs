@@ -1,6 +1,3 @@
-#nullable enable
-#pragma warning disable CS0162
-
 using System.Collections.Generic;
 using System.Text.Json;
 using System.Text.Json.Serialization;
