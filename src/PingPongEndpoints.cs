@@ -22,7 +22,7 @@ public static class PingPongEndpoints
             && e.Path.Equals(path, StringComparison.Ordinal));
 
     // ------------------------------------------------------------------
-    // v2 — OAuth утилиты
+    // v2 — OAuth utilities
     // ------------------------------------------------------------------
     public static readonly PingPongEndpoint TokenGet = new(
         "GET", "/v2/token/get", "auth", false, null, [],
@@ -35,7 +35,7 @@ public static class PingPongEndpoints
         "GET", "/auth/authorize", "auth", false, null, [],
         typeof(Auth.AuthorizeRequest), typeof(Auth.AuthorizeResponse));
 
-    // POST /oauth/token — один endpoint, два разных Request/Response.
+    // POST /oauth/token — one endpoint, two different Request/Response pairs.
     public static readonly PingPongEndpoint OAuthTokenExchange = new(
         "POST", "/oauth/token", "auth", false, null, [],
         typeof(Auth.OAuthTokenExchangeRequest), typeof(Auth.OAuthTokenExchangeResponse));
@@ -50,7 +50,7 @@ public static class PingPongEndpoints
         typeof(Auth.OAuthTokenRefreshRequest), typeof(Auth.OAuthTokenRefreshResponse));
 
     // ------------------------------------------------------------------
-    // v3 — Embedded платежи
+    // v3 — Embedded payments
     // ------------------------------------------------------------------
     public static readonly PingPongEndpoint V3PaymentsCreate = new(
         "POST", "/api/acq/v3/payments/create", "v3", false, null,
@@ -81,7 +81,7 @@ public static class PingPongEndpoints
         typeof(V3.RefundsQueryRequest), typeof(V3.RefundsQueryResponse));
 
     // ------------------------------------------------------------------
-    // v4 — Платежи
+    // v4 — Payments
     // ------------------------------------------------------------------
     public static readonly PingPongEndpoint V4PaymentsCreate = new(
         "POST", "/api/acq/v4/payments/create", "v4", true, "sigin_version",
@@ -113,7 +113,7 @@ public static class PingPongEndpoints
         typeof(V4.PaymentsCancelRequest), typeof(V4.PaymentsCancelResponse));
 
     // ------------------------------------------------------------------
-    // v4 — Возвраты
+    // v4 — Refunds
     // ------------------------------------------------------------------
     public static readonly PingPongEndpoint V4RefundsCreate = new(
         "POST", "/api/acq/v4/refunds/create", "v4", true, "sigin_version",
@@ -132,7 +132,7 @@ public static class PingPongEndpoints
         typeof(V4.RefundsQueryRequest), typeof(V4.RefundsQueryResponse));
 
     // ------------------------------------------------------------------
-    // v4 — Токены
+    // v4 — Tokens
     // ------------------------------------------------------------------
     public static readonly PingPongEndpoint V4PaymentMethodsTokensQuery = new(
         "POST", "/api/acq/v4/payment-methods/tokens/query", "v4", true, "sign-version",
@@ -268,7 +268,7 @@ public static class PingPongEndpoints
         ["on-behalf-of", "sign", "sign_version", "Authorization"],
         typeof(V4.CustomersQueryRequest), typeof(V4.CustomersQueryResponse));
 
-    /// <summary>Полный список endpoint'ов.</summary>
+    /// <summary>The full list of endpoints.</summary>
     public static readonly IReadOnlyList<PingPongEndpoint> All =
     [
         // Auth
